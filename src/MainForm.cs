@@ -1,0 +1,124 @@
+using System;
+using System.Collections;
+using System.Reflection;
+using System.Windows.Forms;
+
+namespace CalleVik
+{
+    public partial class MainForm : Form
+    {
+        /// <summary>
+        /// 协议类型对应的参数类，下标即协议类型；MaterialTemplate 的列表与参数类同名
+        /// </summary>
+        private static readonly Type[] parmTypes =
+        {
+            typeof(sscjParm), typeof(nmwzParm), typeof(matParm), typeof(sscj2Parm),
+            typeof(relayParm), typeof(voiceParm), typeof(timerParm), typeof(QRcodeParm),
+        };
+
+        public MainForm()
+        {
+            InitializeComponent();
+            cmbProtocolType.SelectedIndex = 0;
+            cmbCommType.SelectedIndex = 0;
+        }
+
+        /// <summary>
+        /// 切换协议类型：按参数类的公共字段重建列，并添加一行默认值
+        /// </summary>
+        private void cmbProtocolType_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            dgvParm.Rows.Clear();
+            dgvParm.Columns.Clear();
+            foreach (FieldInfo field in parmTypes[cmbProtocolType.SelectedIndex].GetFields())
+            {
+                int index = dgvParm.Columns.Add(field.Name, field.Name);
+                dgvParm.Columns[index].ValueType = field.FieldType;
+            }
+            FillDefaults(dgvParm.Rows[dgvParm.Rows.Add()]);
+        }
+
+        private void dgvParm_DefaultValuesNeeded(object sender, DataGridViewRowEventArgs e)
+        {
+            FillDefaults(e.Row);
+        }
+
+        /// <summary>
+        /// 以参数类无参构造的默认值填充一行
+        /// </summary>
+        private void FillDefaults(DataGridViewRow row)
+        {
+            Type type = parmTypes[cmbProtocolType.SelectedIndex];
+            object parm = Activator.CreateInstance(type);
+            foreach (DataGridViewColumn column in dgvParm.Columns)
+            {
+                row.Cells[column.Index].Value = type.GetField(column.Name).GetValue(parm);
+            }
+        }
+
+        /// <summary>
+        /// 生成：由表格各行组成素材模板，按协议类型和通讯类型组包
+        /// </summary>
+        private void btnCreate_Click(object sender, EventArgs e)
+        {
+            GroupTMPL group = new GroupTMPL(cmbProtocolType.SelectedIndex, cmbCommType.SelectedIndex);
+            group.material.Add(new MaterialTemplate(group.protocolType));
+            MaterialTemplate template = group.material[group.matIndex];
+            Type type = parmTypes[group.protocolType];
+            IList entries = (IList)typeof(MaterialTemplate).GetField(type.Name).GetValue(template);
+            foreach (DataGridViewRow row in dgvParm.Rows)
+            {
+                if (row.IsNewRow)
+                {
+                    continue;
+                }
+                object parm = Activator.CreateInstance(type);
+                foreach (DataGridViewColumn column in dgvParm.Columns)
+                {
+                    type.GetField(column.Name).SetValue(parm, row.Cells[column.Index].Value);
+                }
+                entries.Add(parm);
+            }
+
+            // 通讯类型 0 为网络，其余为485
+            bool net = group.commType == 0;
+            byte[] packet = null;
+            switch (group.protocolType)
+            {
+                case 0:
+                    packet = net ? QyPacket.sscjBuff_Net(template) : QyPacket.sscjBuff_485(template);
+                    break;
+                case 1:
+                    txtPacket.Text = net ? ComMethod.ArrayToString(QyPacket.nmwzBuff_Net(template)) : ComMethod.ArrayToString(QyPacket.nmwzBuff_485(template));
+                    return;
+                case 2:
+                    packet = net ? QyPacket.matBuff_Net(template) : QyPacket.matBuff_485(template);
+                    break;
+                case 3:
+                    packet = net ? QyPacket.sscj2Buff_Net(template) : QyPacket.sscj2Buff_485(template);
+                    break;
+                case 4:
+                    packet = net ? QyPacket.relayBuff_Net(template) : QyPacket.relayBuff_485(template);
+                    break;
+                case 5:
+                    packet = net ? QyPacket.voiceBuff_Net(template) : QyPacket.voiceBuff_485(template);
+                    break;
+                case 6:
+                    packet = net ? QyPacket.timerBuff_Net(template) : QyPacket.timerBuff_485(template);
+                    break;
+                case 7:
+                    packet = net ? QyPacket.QRcodeBuff_Net(template) : QyPacket.QRcodeBuff_485(template);
+                    break;
+            }
+            txtPacket.Text = ComMethod.ArrayToString(packet);
+        }
+
+        /// <summary>
+        /// 校验：按所选协议类型和通讯类型校验报文框内容
+        /// </summary>
+        private void btnCheck_Click(object sender, EventArgs e)
+        {
+            txtResult.Text = string.Join("", QyCheck.PackageCheck(txtPacket.Text, cmbProtocolType.SelectedIndex, cmbCommType.SelectedIndex));
+        }
+    }
+}
