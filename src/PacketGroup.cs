@@ -614,11 +614,9 @@ namespace CalleVik
                 if (sscjContentLen.Length > 0)
                 {
                     sscj_contentLen = sscjContentLen[0];
-                    // A length greater than the bytes left from the length field itself is reset
-                    // to 0 and treated as no content. Because the count starts at the length byte,
-                    // it can exceed the real content by one, in which case Take returns fewer
-                    // bytes and the check below skips decoding.
-                    sscj_contentLen = sscj_contentLen > (checkByte.Length - indexStart) ? 0 : sscj_contentLen;
+                    // A length greater than the bytes left after the length field is reset to 0
+                    // and treated as no content.
+                    sscj_contentLen = sscj_contentLen > (checkByte.Length - indexStart - tempLen) ? 0 : sscj_contentLen;
                 }
                 indexStart += tempLen;
                 //显示内容
@@ -992,9 +990,9 @@ namespace CalleVik
                     {
                         nmwz_contentLen += nmwzContentLen[i] << (8 * i);
                     }
-                    // A length beyond the bytes left from the length field, or one negative
+                    // A length beyond the bytes left after the length field, or one negative
                     // because the top byte is 0x80 or above, is reset to 0.
-                    if (nmwz_contentLen > checkByte.Length - indexStart || nmwz_contentLen<0)
+                    if (nmwz_contentLen > checkByte.Length - indexStart - tempLen || nmwz_contentLen<0)
                     {
                         nmwz_contentLen = 0;
                     }
@@ -1251,9 +1249,9 @@ namespace CalleVik
                 if (sscj2ContentLen.Length == tempLen)
                 {
                     sscj2_contentLen = sscj2ContentLen[0];
-                    // This uses the same bound as Body_sscj: a length above the bytes left is
-                    // reset to 0.
-                    sscj2_contentLen = sscj2_contentLen > (checkByte.Length - indexStart) ? 0 : sscj2_contentLen;
+                    // This uses the same bound as Body_sscj: a length above the bytes left after
+                    // the length field is reset to 0.
+                    sscj2_contentLen = sscj2_contentLen > (checkByte.Length - indexStart - tempLen) ? 0 : sscj2_contentLen;
                 }
                 indexStart += tempLen;
                 //内容

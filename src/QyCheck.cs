@@ -604,9 +604,8 @@ namespace CalleVik
                 }
                 if (headCheck.voiceAddr.Length != 0)
                 {
-                    // The voice 485 address may be at most 0xF0. The value 0xF0 itself is
-                    // accepted, and only 0xF1–0xFF are rejected.
-                    if(headCheck.voiceAddr[0] > 0xf0)
+                    // The voice 485 address must be below 0xF0, so 0xF0–0xFF are rejected.
+                    if(headCheck.voiceAddr[0] >= 0xf0)
                     {
                         headResult.Add("协议封装错误：485通讯地址字段应小于0xF0" + errorShow(headCheck.voiceAddr));
                     }

@@ -519,7 +519,7 @@ namespace CalleVik
                 Array.Copy(temp_value, 0, buff485, buff_length, temp_value.Length);
                 buff_length += temp_value.Length;
 
-                // The CRC covers the bytes from index 1 through the chunk data. It is written high
+                // The CRC covers the bytes from index 1 through the chunk data. It is written low
                 // byte first, and the XOR that follows also covers the CRC.
                 byte[] crcArr = ComMethod.CRC16(buff485, 1, buff_length);
                 buff485[buff_length++] = crcArr[1];
@@ -1098,8 +1098,7 @@ namespace CalleVik
                 tempa = param.charColor;
                 tempb = param.digitColor;
             }
-            // In the Ethernet form, digitColor goes in the high nibble and charColor in the low
-            // nibble. The RS-485 form packs them the other way round.
+            // digitColor goes in the high nibble and charColor in the low nibble.
             buff[buff_length++] = (byte)((tempb << 4) | tempa);
 
             //字型字体  1-byte
@@ -1184,7 +1183,7 @@ namespace CalleVik
                 tempa = param.charColor;
                 tempb = param.digitColor;
             }
-            buff[buff_length++] = (byte)((tempa << 4) | tempb);
+            buff[buff_length++] = (byte)((tempb << 4) | tempa);
 
             //字型字体  1-byte
             int tempc = 0;
