@@ -28,28 +28,16 @@ namespace CalleVik
         /// </summary>
         private void cmbProtocolType_SelectedIndexChanged(object sender, EventArgs e)
         {
+            Type type = parmTypes[cmbProtocolType.SelectedIndex];
             dgvParm.Rows.Clear();
             dgvParm.Columns.Clear();
-            foreach (FieldInfo field in parmTypes[cmbProtocolType.SelectedIndex].GetFields())
+            foreach (FieldInfo field in type.GetFields())
             {
                 int index = dgvParm.Columns.Add(field.Name, field.Name);
                 dgvParm.Columns[index].ValueType = field.FieldType;
             }
-            FillDefaults(dgvParm.Rows[dgvParm.Rows.Add()]);
-        }
-
-        private void dgvParm_DefaultValuesNeeded(object sender, DataGridViewRowEventArgs e)
-        {
-            FillDefaults(e.Row);
-        }
-
-        /// <summary>
-        /// 以参数类无参构造的默认值填充一行
-        /// </summary>
-        private void FillDefaults(DataGridViewRow row)
-        {
-            Type type = parmTypes[cmbProtocolType.SelectedIndex];
             object parm = Activator.CreateInstance(type);
+            DataGridViewRow row = dgvParm.Rows[dgvParm.Rows.Add()];
             foreach (DataGridViewColumn column in dgvParm.Columns)
             {
                 row.Cells[column.Index].Value = type.GetField(column.Name).GetValue(parm);
@@ -57,7 +45,8 @@ namespace CalleVik
         }
 
         /// <summary>
-        /// 生成：由表格各行组成素材模板，按协议类型和通讯类型组包
+        /// 生成：由表格各行组成素材模板，按协议类型和通讯类型组包。
+        /// 每个条目从参数类的默认值开始，用户新增行中未填写的单元格保留默认值
         /// </summary>
         private void btnCreate_Click(object sender, EventArgs e)
         {
@@ -75,7 +64,13 @@ namespace CalleVik
                 object parm = Activator.CreateInstance(type);
                 foreach (DataGridViewColumn column in dgvParm.Columns)
                 {
-                    type.GetField(column.Name).SetValue(parm, row.Cells[column.Index].Value);
+                    // 编辑过的单元格可能以文本保存，按字段类型转换
+                    object value = row.Cells[column.Index].Value;
+                    if (value != null)
+                    {
+                        FieldInfo field = type.GetField(column.Name);
+                        field.SetValue(parm, Convert.ChangeType(value, field.FieldType));
+                    }
                 }
                 entries.Add(parm);
             }

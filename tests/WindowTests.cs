@@ -189,9 +189,10 @@ namespace CalleVik.Tests
         [Fact]
         public void Build_relay()
         {
-            object[][] rows = { new object[] { 2, 3, 5 }, new object[] { 0, 2, 1 } };
-            // Slots 0..2, each with its complement: 吸合, unlisted (FF), delay index 5.
-            const string body = "FC 03 FF 00 B5 4A";
+            // The last row gives only the index: a row the user adds starts from relayParm's defaults (吸合).
+            object[][] rows = { new object[] { 2, 3, 5 }, new object[] { 0, 1, 1 }, new object[] { 1 } };
+            // Slots 0..2, each with its complement: 释放, 吸合, delay index 5.
+            const string body = "FD 02 FC 03 B5 4A";
             using (Window w = new Window())
             {
                 Assert.Equal(Window.Net(0x61, body), w.Build(4, 0, rows));
