@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.Reflection;
 using System.Windows.Forms;
 
@@ -29,19 +30,17 @@ namespace CalleVik
         private void cmbProtocolType_SelectedIndexChanged(object sender, EventArgs e)
         {
             Type type = parmTypes[cmbProtocolType.SelectedIndex];
+            object parm = Activator.CreateInstance(type);
+            List<object> defaults = new List<object>();
             dgvParm.Rows.Clear();
             dgvParm.Columns.Clear();
             foreach (FieldInfo field in type.GetFields())
             {
                 int index = dgvParm.Columns.Add(field.Name, field.Name);
                 dgvParm.Columns[index].ValueType = field.FieldType;
+                defaults.Add(field.GetValue(parm));
             }
-            object parm = Activator.CreateInstance(type);
-            DataGridViewRow row = dgvParm.Rows[dgvParm.Rows.Add()];
-            foreach (DataGridViewColumn column in dgvParm.Columns)
-            {
-                row.Cells[column.Index].Value = type.GetField(column.Name).GetValue(parm);
-            }
+            dgvParm.Rows.Add(defaults.ToArray());
         }
 
         /// <summary>

@@ -49,12 +49,7 @@ namespace CalleVik.Tests
             Assert.Equal(2, frames.Count);
             for (int p = 0; p < 2; p++)
             {
-                byte[] chunk = net.Skip(p * 256).Take(256).ToArray();
-                byte[] frame = frames[p];
-                int len = chunk.Length + 19;
-                byte[] head = { 0xFE, 0x98, (byte)(len >> 8), (byte)len, 0x97, 0x54, 0, 0, 0, 0, 0, 0, 0, 0, 0, 1, 2, (byte)(p + 1) };
-                byte[] crc = ComMethod.CRC16(frame, 1, head.Length + chunk.Length);
-                Assert.Equal(Window.WithXor(head.Concat(chunk).Concat(new[] { crc[1], crc[0] })), frame);
+                Assert.Equal(Window.Nmwz485(net.Skip(p * 256).Take(256).ToArray(), 2, p + 1), frames[p]);
             }
         }
 

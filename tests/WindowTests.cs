@@ -84,6 +84,25 @@ namespace CalleVik.Tests
             return WithXor(new byte[] { 0xFE, 0x98, (byte)(len >> 8), (byte)len, 0x97, type, 0, 0, 0, 0, 0, 0, 0, 0, 0 }.Concat(data));
         }
 
+        /// <summary>485 内码文字 frame: FE 98, length, 97 54 00, address (8), 01 count index, chunk, CRC16 (low byte first), XOR.</summary>
+        public static byte[] Nmwz485(byte[] chunk, int count, int index)
+        {
+            int len = chunk.Length + 19;
+            byte[] data = new byte[] { 0xFE, 0x98, (byte)(len >> 8), (byte)len, 0x97, 0x54, 0, 0, 0, 0, 0, 0, 0, 0, 0, 1, (byte)count, (byte)index }.Concat(chunk).ToArray();
+            byte[] crc = ComMethod.CRC16(data, 1, data.Length);
+            return WithXor(data.Concat(new[] { crc[1], crc[0] }));
+        }
+
+        /// <summary>Builds the rows in the network form and in the 485 form and compares each with its frame around body.</summary>
+        public static void AssertBothForms(int type, byte netType, byte rs485Type, string body, object[][] rows)
+        {
+            using (Window w = new Window())
+            {
+                Assert.Equal(Net(netType, body), w.Build(type, 0, rows));
+                Assert.Equal(Rs485(rs485Type, body), w.Build(type, 1, rows));
+            }
+        }
+
         /// <summary>Appends the XOR of every byte after the leading FE.</summary>
         public static byte[] WithXor(IEnumerable<byte> frame)
         {
@@ -126,11 +145,7 @@ namespace CalleVik.Tests
             object[][] rows = { new object[] { 7, 2, 3, 4, 5, 1, 0, "AB" }, new object[] { 9, 1, 1, 1, 2, 0, 1, "C" } };
             // id, save (high nibble) / flicker (low nibble) as 5 or 0, colours, font, text length, text.
             const string body = "07 50 45 23 02 41 42  09 05 12 11 01 43";
-            using (Window w = new Window())
-            {
-                Assert.Equal(Window.Net(0x65, body), w.Build(0, 0, rows));
-                Assert.Equal(Window.Rs485(0x37, body), w.Build(0, 1, rows));
-            }
+            Window.AssertBothForms(0, 0x65, 0x37, body, rows);
         }
 
         [Fact]
@@ -151,13 +166,9 @@ namespace CalleVik.Tests
             {
                 Assert.Equal(net, w.Build(1, 0, rows));
 
-                // One sub-packet, so no 子包 header: 485 head, sequence 01 01 01, the network packet, CRC (low byte first), XOR.
-                byte[] frame = w.Build(1, 2, rows);
+                // One sub-packet, so no 子包 header: the whole network packet in one 485 frame.
+                Assert.Equal(Window.Nmwz485(net, 1, 1), w.Build(1, 2, rows));
                 Assert.DoesNotContain("子包", w.Packet);
-                int len = net.Length + 19;
-                byte[] head = { 0xFE, 0x98, (byte)(len >> 8), (byte)len, 0x97, 0x54, 0, 0, 0, 0, 0, 0, 0, 0, 0, 1, 1, 1 };
-                byte[] crc = ComMethod.CRC16(frame, 1, head.Length + net.Length);
-                Assert.Equal(Window.WithXor(head.Concat(net).Concat(new[] { crc[1], crc[0] })), frame);
             }
         }
 
@@ -167,11 +178,7 @@ namespace CalleVik.Tests
             object[][] rows = { new object[] { 1, 261, 2, 9, 3, 4 }, new object[] { 2, 7, 1, 0, 0, 255 } };
             // count, its complement, update time, 2 reserved, then 8 bytes an area.
             const string body = "02 FD 00 00 00  01 05 01 02 00 09 03 04  02 07 00 01 00 00 00 FF";
-            using (Window w = new Window())
-            {
-                Assert.Equal(Window.Net(0x67, body), w.Build(2, 0, rows));
-                Assert.Equal(Window.Rs485(0x35, body), w.Build(2, 1, rows));
-            }
+            Window.AssertBothForms(2, 0x67, 0x35, body, rows);
         }
 
         [Fact]
@@ -179,11 +186,7 @@ namespace CalleVik.Tests
         {
             object[][] rows = { new object[] { 300, 16, 1, 3, 2, 2, "ab" }, new object[] { 0, 0, 0, 1, 1, 1, "C" } };
             const string body = "80 2C 01 10 00 01 02 32 02 61 62  80 00 00 00 00 00 01 11 01 43";
-            using (Window w = new Window())
-            {
-                Assert.Equal(Window.Net(0x60, body), w.Build(3, 0, rows));
-                Assert.Equal(Window.Rs485(0x31, body), w.Build(3, 1, rows));
-            }
+            Window.AssertBothForms(3, 0x60, 0x31, body, rows);
         }
 
         [Fact]
@@ -193,11 +196,7 @@ namespace CalleVik.Tests
             object[][] rows = { new object[] { 2, 3, 5 }, new object[] { 0, 1, 1 }, new object[] { 1 } };
             // Slots 0..2, each with its complement: 释放, 吸合, delay index 5.
             const string body = "FD 02 FC 03 B5 4A";
-            using (Window w = new Window())
-            {
-                Assert.Equal(Window.Net(0x61, body), w.Build(4, 0, rows));
-                Assert.Equal(Window.Rs485(0x32, body), w.Build(4, 1, rows));
-            }
+            Window.AssertBothForms(4, 0x61, 0x32, body, rows);
         }
 
         [Fact]
@@ -218,11 +217,7 @@ namespace CalleVik.Tests
             object[][] rows = { new object[] { 1, 2, 0, 1, 2, 3, 4, 5, 100, 10 }, new object[] { 0, 1, 1, 0, 1, 1, 1, 1, 0, 0 } };
             // mode, 1, action, zero display, zero action, digit/char colour, font, interval, max, 4 reserved.
             const string body = "01 01 02 00 01 32 45 0A 00 00 00 64 00 00 00 00 00 00 00";
-            using (Window w = new Window())
-            {
-                Assert.Equal(Window.Net(0x6A, body), w.Build(6, 0, rows));
-                Assert.Equal(Window.Rs485(0x33, body), w.Build(6, 1, rows));
-            }
+            Window.AssertBothForms(6, 0x6A, 0x33, body, rows);
         }
 
         [Fact]
@@ -230,11 +225,7 @@ namespace CalleVik.Tests
         {
             object[][] rows = { new object[] { 10, 300, 2, 3, 1, 2, "hi" }, new object[] { 0, 0, 1, 0, 0, 0, "x" } };
             const string body = "0A 00 2C 01 01 22 03 02 00 00 00 00 00 00 00 00 68 69";
-            using (Window w = new Window())
-            {
-                Assert.Equal(Window.Net(0x50, body), w.Build(7, 0, rows));
-                Assert.Equal(Window.Rs485(0x50, body), w.Build(7, 1, rows));
-            }
+            Window.AssertBothForms(7, 0x50, 0x50, body, rows);
         }
 
         [Fact]
