@@ -132,12 +132,11 @@ namespace CalleVik
                 //数据长度
                 tempLen = dataLen.Length;
                 dataLen = checkByte.Skip(indexStart).Take(tempLen).ToArray();
-                if (dataLen.Length > 0)
+                if (dataLen.Length == tempLen)
                 {
                     for (int j = 0; j < dataLen.Length; j++)
                     {
-                        // Unlike totle_len, this field also sums a partial 1–3 byte read, so a
-                        // truncated frame can yield a smaller nonzero data_len.
+                        // As for totle_len, a truncated field leaves data_len at 0.
                         data_len += dataLen[j] << 8 * j;
                     }
                 }
@@ -1257,9 +1256,7 @@ namespace CalleVik
                 //内容
                 tempLen = sscj2_contentLen;
                 sscj2Content.Add(checkByte.Skip(indexStart).Take(tempLen).ToArray());
-                // Unlike Body_sscj, a short read is still decoded, because only a nonzero length
-                // is checked.
-                if (sscj2Content[0].Length != 0)
+                if (sscj2Content[0].Length == sscj2_contentLen && sscj2Content[0].Length != 0)
                 {
                     sscj2_content = ComMethod.Gb2312ToString(sscj2Content[0]);
                 }
