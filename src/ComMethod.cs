@@ -125,8 +125,6 @@ namespace CalleVik
         public static String Gb2312ToString(Byte[] buff)
         {
             // 创建两种编码形式  
-            string hongzi = string.Empty;
-
             // Throws if the gb2312 code page is unavailable on the machine.
             System.Text.Encoding gb2312 = System.Text.Encoding.GetEncoding("gb2312");
             System.Text.Encoding _utf8 = System.Text.Encoding.GetEncoding("UTF-8");
@@ -135,8 +133,7 @@ namespace CalleVik
             byte[] buff2 = System.Text.Encoding.Convert(gb2312, _utf8, buff);
 
             // 将编码转换后的字节数组 转换为 指定编码格式的字符串  
-            hongzi = _utf8.GetString(buff2);
-            return hongzi;
+            return _utf8.GetString(buff2);
         }
     }
 }

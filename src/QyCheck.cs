@@ -14,7 +14,6 @@ namespace CalleVik
         /// <returns>返回信息列表(报头校验信息, 控制指令校验信息)</returns>
         public static List<string> PackageCheck(String packetText, int protocal_type, int comm_type)
         {
-            List<string> checkResult = new List<string>();
             // Spaces, line breaks and tabs are stripped first so that hex pasted with separators
             // or over several lines still reaches the hex check as one run of digit pairs. Any
             // other separator, such as a comma or a "0x" prefix, is left in place and reported by
@@ -26,7 +25,7 @@ namespace CalleVik
             // A non-empty result means the text is not pure hex or has an odd digit count. Those
             // messages are returned alone and no bytes are built, because the pair loop below
             // needs both rules to hold.
-            checkResult = Illegal_Check(txt);
+            List<string> checkResult = Illegal_Check(txt);
             // An empty text never reaches the byte loop. The pattern needs at least one digit, so
             // Illegal_Check reports an illegal character even though the length 0 is even.
             if(checkResult.Count != 0)
@@ -63,12 +62,11 @@ namespace CalleVik
         /// <returns>返回列表(报头校验信息， 控制指令校验信息)</returns>
         private static List<string> Check_FormNet(byte[] byteAry, int protocal_type)
         {
-            List<string> ctrlResult = new List<string>();
             List<string> packetResult = new List<string>();
             // The returned list always has two entries. Index 0 holds the joined header errors and
             // is an empty string when there are none. Index 1 holds the decoded header
             // information, such as the area count.
-            ctrlResult = HeadNet_Check(byteAry, protocal_type);
+            List<string> ctrlResult = HeadNet_Check(byteAry, protocal_type);
             // The control body is checked only when the header produced no errors. Otherwise the
             // field offsets of the body cannot be relied on, so only the header errors are
             // reported.
@@ -129,11 +127,10 @@ namespace CalleVik
         /// <returns>返回列表(报头校验信息， 控制指令校验信息)</returns>
         private static List<string> Check_Form485(byte[] byteAry, int protocal_type)
         {
-            List<string> ctrlResult = new List<string>();
             List<string> packetResult = new List<string>();
             // This has the same two-entry contract as HeadNet_Check: index 0 holds the errors or
             // "", and index 1 holds the decoded info.
-            ctrlResult = Head485_Check(byteAry, protocal_type);
+            List<string> ctrlResult = Head485_Check(byteAry, protocal_type);
             if(ctrlResult[0].Length == 0)
             {
                 packetResult.Add(ctrlResult[1]);
@@ -2224,8 +2221,7 @@ namespace CalleVik
             string errMsg = "(";
             for (int i = 0; i < error.Length; i++)
             {
-                string localStr = "";
-                localStr += Convert.ToString(error[i], 16);
+                string localStr = Convert.ToString(error[i], 16);
                 errMsg += "0x";
                 // Convert.ToString with base 16 drops the leading zero, so values below 16 are
                 // padded to keep two digits per byte.
@@ -2238,8 +2234,7 @@ namespace CalleVik
             errMsg += " >> ";
             for (int i = 0; i < correct.Length; i++)
             {
-                string localStr = "";
-                localStr = Convert.ToString(correct[i], 16);
+                string localStr = Convert.ToString(correct[i], 16);
                 errMsg += "0x";
                 errMsg += correct[i] < 16 ? "0" + localStr : localStr;
                 if (correct.Length > 1 && (i != correct.Length - 1))
@@ -2259,8 +2254,7 @@ namespace CalleVik
             string errMsg = "(";
             for (int i = 0; i < byteAry.Length; i++)
             {
-                string localStr = "";
-                localStr = Convert.ToString(byteAry[i], 16);
+                string localStr = Convert.ToString(byteAry[i], 16);
                 errMsg += "0x";
                 errMsg += byteAry[i] < 16 ? "0" + localStr : localStr;
                 if (byteAry.Length > 1 && (i != byteAry.Length - 1))

@@ -72,8 +72,7 @@ namespace CalleVik
 
             for (int i = 0; i < _sscj.sscjParm.Count; i++)
             {
-                sscjParm param = new sscjParm();
-                param = _sscj.sscjParm[i];
+                sscjParm param = _sscj.sscjParm[i];
 
                 //实时数据编号  1-byte
                 buff[buff_length++] = (byte)param.id;
@@ -193,8 +192,7 @@ namespace CalleVik
 
             for (int i = 0; i < _sscj.sscjParm.Count; i++)
             {
-                sscjParm param = new sscjParm();
-                param = _sscj.sscjParm[i];
+                sscjParm param = _sscj.sscjParm[i];
 
                 //实时数据编号  1-byte
                 buff[buff_length++] = (byte)param.id;
@@ -320,8 +318,7 @@ namespace CalleVik
             buff[buff_length++] = (byte)(buff_value >> 24);
             for (int i = 0; i < _nmwz.nmwzParm.Count; i++)
             {
-                nmwzParm param = new nmwzParm();
-                param = _nmwz.nmwzParm[i];
+                nmwzParm param = _nmwz.nmwzParm[i];
 
                 //节目调用的表单编号与表单对应关系
                 string tempUidStr = param.uid.ToString("000000000");
@@ -468,9 +465,8 @@ namespace CalleVik
         {
             List<byte[]> buff = new List<byte[]>();
 
-            int fixPacketLen = 0;
             //计算485每包数据长度
-            fixPacketLen = 256;
+            int fixPacketLen = 256;
 
             //生成以太网数据包
 
@@ -575,8 +571,7 @@ namespace CalleVik
 
             for (int i = 0; i < _mat.matParm.Count; i++)
             {
-                matParm param = new matParm();
-                param = _mat.matParm[i];
+                matParm param = _mat.matParm[i];
                 buff[buff_length++] = (byte)param.areIndex;
                 buff[buff_length++] = (byte)param.matIndex;
                 buff[buff_length++] = (byte)(param.matIndex >> 8);
@@ -628,8 +623,7 @@ namespace CalleVik
 
             for (int i = 0; i < _mat.matParm.Count; i++)
             {
-                matParm param = new matParm();
-                param = _mat.matParm[i];
+                matParm param = _mat.matParm[i];
                 buff[buff_length++] = (byte)param.areIndex;
                 buff[buff_length++] = (byte)param.matIndex;
                 buff[buff_length++] = (byte)(param.matIndex >> 8);
@@ -685,8 +679,7 @@ namespace CalleVik
 
             for (int i = 0; i < _sscj2.sscj2Parm.Count; i++)
             {
-                sscj2Parm param = new sscj2Parm();
-                param = _sscj2.sscj2Parm[i];
+                sscj2Parm param = _sscj2.sscj2Parm[i];
 
                 //条目编号
                 buff[buff_length++] = 128;
@@ -757,8 +750,7 @@ namespace CalleVik
 
             for (int i = 0; i < _sscj2.sscj2Parm.Count; i++)
             {
-                sscj2Parm param = new sscj2Parm();
-                param = _sscj2.sscj2Parm[i];
+                sscj2Parm param = _sscj2.sscj2Parm[i];
 
                 //条目编号
                 buff[buff_length++] = 128;
@@ -810,8 +802,7 @@ namespace CalleVik
             byte[] out_status = { 0xFF, 0xFF, 0xFF, 0xFF };
             for (int i = 0; i < _relay.relayParm.Count; i++)
             {
-                relayParm param = new relayParm();
-                param = _relay.relayParm[i];
+                relayParm param = _relay.relayParm[i];
                 if (param.index > maxIndex)
                 {
                     maxIndex = param.index;
@@ -883,8 +874,7 @@ namespace CalleVik
             byte[] out_status = { 0xFF, 0xFF, 0xFF, 0xFF };
             for (int i = 0; i < _relay.relayParm.Count; i++)
             {
-                relayParm param = new relayParm();
-                param = _relay.relayParm[i];
+                relayParm param = _relay.relayParm[i];
                 if (param.index > maxIndex)
                 {
                     maxIndex = param.index;
@@ -968,8 +958,7 @@ namespace CalleVik
             buff[buff_length++] = (byte)(buff_value >> 16);
             buff[buff_length++] = (byte)(buff_value >> 24);
 
-            voiceParm param = new voiceParm();
-            param = _voice.voiceParm[0];
+            voiceParm param = _voice.voiceParm[0];
 
             buff[buff_length++] = 253;
 
@@ -1019,8 +1008,7 @@ namespace CalleVik
             buff[buff_length++] = 153;
             buff[buff_length++] = 115;
 
-            voiceParm param = new voiceParm();
-            param = _voice.voiceParm[0];
+            voiceParm param = _voice.voiceParm[0];
 
             buff[buff_length++] = 253;
 
@@ -1076,8 +1064,7 @@ namespace CalleVik
             buff[buff_length++] = (byte)(buff_value >> 16);
             buff[buff_length++] = (byte)(buff_value >> 24);
 
-            timerParm param = new timerParm();
-            param = _timer.timerParm[0];
+            timerParm param = _timer.timerParm[0];
 
             buff[buff_length++] = (byte)param.mode;
             buff[buff_length++] = 1;
@@ -1161,8 +1148,7 @@ namespace CalleVik
             {
                 buff[buff_length++] = 0;
             }
-            timerParm param = new timerParm();
-            param = _timer.timerParm[0];
+            timerParm param = _timer.timerParm[0];
 
             buff[buff_length++] = (byte)param.mode;
             buff[buff_length++] = 1;
@@ -1254,8 +1240,7 @@ namespace CalleVik
             buff[buff_length++] = (byte)(buff_value >> 16);
             buff[buff_length++] = (byte)(buff_value >> 24);
 
-            QRcodeParm param = new QRcodeParm();
-            param = _QRcode.QRcodeParm[0];
+            QRcodeParm param = _QRcode.QRcodeParm[0];
 
             buff[buff_length++] = (byte)param.xCoordinate;
             buff[buff_length++] = (byte)(param.xCoordinate >> 8);
@@ -1315,8 +1300,7 @@ namespace CalleVik
                 buff[buff_length++] = 0;
             }
 
-            QRcodeParm param = new QRcodeParm();
-            param = _QRcode.QRcodeParm[0];
+            QRcodeParm param = _QRcode.QRcodeParm[0];
 
 
             buff[buff_length++] = (byte)param.xCoordinate;
