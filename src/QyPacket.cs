@@ -1131,8 +1131,7 @@ namespace CalleVik
             int bufflen = 0;
             int buff_value = 0;
             int buff_length = 0;
-            // The 14 added here is the RS-485 header length.
-            buff_value = buff_value + 19 + 14; //19为timer参数内容不带文本内容的长度
+            buff_value = buff_value + 19 + headLen_485; //19为timer参数内容不带文本内容的长度
 
             bufflen = buff_value + 2;
 
@@ -1284,7 +1283,7 @@ namespace CalleVik
             int paramLen = System.Text.Encoding.GetEncoding("gb2312").GetBytes(_QRcode.QRcodeParm[0].content).Length;
             buff_value = buff_value + 16 + paramLen;
 
-            buff_value = buff_value + +headLen_485;
+            buff_value = buff_value + headLen_485;
             bufflen = buff_value + 2;
 
             byte[] buff = new byte[bufflen];
