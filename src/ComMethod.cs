@@ -37,8 +37,8 @@ namespace CalleVik
         /// <returns></returns>
         public static Byte[] CRC16(Byte[] sourcebuf,int start,int len)
         {
-            Byte LSB = (Byte)0xFF;
-            Byte MSB = (Byte)0xFF;
+            Byte LSB = 0xFF;
+            Byte MSB = 0xFF;
 
             byte i, j;
             Byte[] crc = new Byte[2];//2个byte数组
@@ -47,23 +47,23 @@ namespace CalleVik
             // the result is FF FF.
             for (int j1 = start; j1 < len; j1 += 1)
             {
-                LSB ^= (Byte)(sourcebuf[j1]);
+                LSB ^= sourcebuf[j1];
                 for (int j2 = 0; j2 < 8; j2 += 1)
                 {
                     // The low bit of MSB carries into the top bit of LSB, so both bytes shift
                     // right as one 16-bit register starting at 0xFFFF.
-                    i = (byte)(MSB & (int)(1));
-                    j = (byte)(LSB & (int)(1));
+                    i = (byte)(MSB & 1);
+                    j = (byte)(LSB & 1);
 
                     MSB >>= 1;
-                    MSB = (Byte)(MSB & (int)(127));
+                    MSB = (Byte)(MSB & 127);
 
                     LSB >>= 1;
-                    LSB = (Byte)(LSB & (int)(127));
+                    LSB = (Byte)(LSB & 127);
 
                     if (i == 1)
                     {
-                        LSB = (Byte)(LSB | (int)(128));
+                        LSB = (Byte)(LSB | 128);
                     }
                     if (j == 1)
                     {

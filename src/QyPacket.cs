@@ -375,16 +375,16 @@ namespace CalleVik
                 buff[buff_length++] = 55;
 
                 //存储方式
-                buff[buff_length++] = (byte)(param.saveMode == 0 ? (byte)49 : (byte)50);
+                buff[buff_length++] = (byte)(param.saveMode == 0 ? 49 : 50);
 
                 //文本类型
-                buff[buff_length++] = (byte)(param.updateMode == 0 ? (byte)49 : (param.updateMode == 1 ? (byte)50 : (byte)51));
+                buff[buff_length++] = (byte)(param.updateMode == 0 ? 49 : (param.updateMode == 1 ? 50 : 51));
 
                 //'1'
                 buff[buff_length++] = 49;
 
                 //显示屏可容纳文本类型个数
-                buff[buff_length++] = (byte)(param.ledColor == 0 ? (byte)49 : (param.ledColor == 1 ? (byte)50 : (byte)51));
+                buff[buff_length++] = (byte)(param.ledColor == 0 ? 49 : (param.ledColor == 1 ? 50 : 51));
 
                 //'1'
                 buff[buff_length++] = 49;
