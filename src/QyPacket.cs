@@ -78,19 +78,9 @@ namespace CalleVik
                 buff[buff_length++] = (byte)param.id;
 
                 //闪烁方式
-                int temp_flicker;
-                // temp_flicker is taken from save, and temp_save from flicker. The packed byte
-                // below therefore puts save in the high nibble and flicker in the low nibble.
-                if (param.save == 1)
-                {
-                    temp_flicker = 5;
-                }
-                else
-                {
-                    temp_flicker = 0;
-                }
                 int temp_save;
-                if (param.flicker == 1)
+                // The packed byte below puts save in the high nibble and flicker in the low nibble.
+                if (param.save == 1)
                 {
                     temp_save = 5;
                 }
@@ -98,42 +88,51 @@ namespace CalleVik
                 {
                     temp_save = 0;
                 }
+                int temp_flicker;
+                if (param.flicker == 1)
+                {
+                    temp_flicker = 5;
+                }
+                else
+                {
+                    temp_flicker = 0;
+                }
                 //闪烁方式、保存  1-byte
-                buff[buff_length++] = (byte)((temp_flicker << 4) | temp_save);
+                buff[buff_length++] = (byte)((temp_save << 4) | temp_flicker);
 
                 //文字颜色、后缀颜色  1-byte
-                int temp_a = 0;
-                int temp_b = 0;
+                int temp_fontColor = 0;
+                int temp_suffixColor = 0;
                 // If either color is 8, both nibbles become 15. A single 8 therefore overrides the
                 // other color as well.
                 if (param.fontColor == 8 || param.suffixColor == 8)
                 {
-                    temp_a = 15;
-                    temp_b = 15;
+                    temp_fontColor = 15;
+                    temp_suffixColor = 15;
                 }
                 else
                 {
-                    temp_a = param.fontColor;
-                    temp_b = param.suffixColor;
+                    temp_fontColor = param.fontColor;
+                    temp_suffixColor = param.suffixColor;
                 }
-                buff[buff_length++] = (byte)((temp_a << 4) | temp_b);
+                buff[buff_length++] = (byte)((temp_fontColor << 4) | temp_suffixColor);
 
                 //字型字体  1-byte
-                int temp_c = 0;
-                int temp_d = 0;
+                int temp_fontType = 0;
+                int temp_fontSize = 0;
                 // Font type 6 or font size 8 forces both nibbles to 15 in the same way as for
                 // colors. Any value above 15 would spill into the neighbouring nibble.
                 if (param.fontType == 6 || param.fontSize == 8)
                 {
-                    temp_c = 15;
-                    temp_d = 15;
+                    temp_fontType = 15;
+                    temp_fontSize = 15;
                 }
                 else
                 {
-                    temp_c = param.fontType;
-                    temp_d = param.fontSize;
+                    temp_fontType = param.fontType;
+                    temp_fontSize = param.fontSize;
                 }
-                buff[buff_length++] = (byte)((temp_c << 4) | temp_d);
+                buff[buff_length++] = (byte)((temp_fontType << 4) | temp_fontSize);
 
                 //文本内容
                 byte[] tempArr = System.Text.Encoding.GetEncoding("gb2312").GetBytes(param.textContent);
@@ -198,17 +197,8 @@ namespace CalleVik
                 buff[buff_length++] = (byte)param.id;
 
                 //闪烁方式
-                int temp_flicker;
-                if (param.save == 1)
-                {
-                    temp_flicker = 5;
-                }
-                else
-                {
-                    temp_flicker = 0;
-                }
                 int temp_save;
-                if (param.flicker == 1)
+                if (param.save == 1)
                 {
                     temp_save = 5;
                 }
@@ -216,38 +206,47 @@ namespace CalleVik
                 {
                     temp_save = 0;
                 }
+                int temp_flicker;
+                if (param.flicker == 1)
+                {
+                    temp_flicker = 5;
+                }
+                else
+                {
+                    temp_flicker = 0;
+                }
                 //闪烁方式、保存  1-byte
-                buff[buff_length++] = (byte)((temp_flicker << 4) | temp_save);
+                buff[buff_length++] = (byte)((temp_save << 4) | temp_flicker);
 
                 //文字颜色、后缀颜色  1-byte
-                int temp_a = 0;
-                int temp_b = 0;
+                int temp_fontColor = 0;
+                int temp_suffixColor = 0;
                 if (param.fontColor == 8 || param.suffixColor == 8)
                 {
-                    temp_a = 15;
-                    temp_b = 15;
+                    temp_fontColor = 15;
+                    temp_suffixColor = 15;
                 }
                 else
                 {
-                    temp_a = param.fontColor;
-                    temp_b = param.suffixColor;
+                    temp_fontColor = param.fontColor;
+                    temp_suffixColor = param.suffixColor;
                 }
-                buff[buff_length++] = (byte)((temp_a << 4) | temp_b);
+                buff[buff_length++] = (byte)((temp_fontColor << 4) | temp_suffixColor);
 
                 //字型字体  1-byte
-                int temp_c = 0;
-                int temp_d = 0;
+                int temp_fontType = 0;
+                int temp_fontSize = 0;
                 if (param.fontType == 6 || param.fontSize == 8)
                 {
-                    temp_c = 15;
-                    temp_d = 15;
+                    temp_fontType = 15;
+                    temp_fontSize = 15;
                 }
                 else
                 {
-                    temp_c = param.fontType;
-                    temp_d = param.fontSize;
+                    temp_fontType = param.fontType;
+                    temp_fontSize = param.fontSize;
                 }
-                buff[buff_length++] = (byte)((temp_c << 4) | temp_d);
+                buff[buff_length++] = (byte)((temp_fontType << 4) | temp_fontSize);
 
                 //文本内容
                 byte[] tempArr = System.Text.Encoding.GetEncoding("gb2312").GetBytes(param.textContent);
@@ -1073,35 +1072,35 @@ namespace CalleVik
             buff[buff_length++] = (byte)param.zeroAction;
 
             //文本颜色、数字颜色  1-byte
-            int tempa = 0;
-            int tempb = 0;
+            int temp_charColor = 0;
+            int temp_digitColor = 0;
             if (param.charColor == 8 || param.digitColor == 8)
             {
-                tempa = 15;
-                tempb = 15;
+                temp_charColor = 15;
+                temp_digitColor = 15;
             }
             else
             {
-                tempa = param.charColor;
-                tempb = param.digitColor;
+                temp_charColor = param.charColor;
+                temp_digitColor = param.digitColor;
             }
             // digitColor goes in the high nibble and charColor in the low nibble.
-            buff[buff_length++] = (byte)((tempb << 4) | tempa);
+            buff[buff_length++] = (byte)((temp_digitColor << 4) | temp_charColor);
 
             //字型字体  1-byte
-            int tempc = 0;
-            int tempd = 0;
+            int temp_fontType = 0;
+            int temp_fontSize = 0;
             if (param.fontType == 6 || param.fontSize == 8)
             {
-                tempc = 15;
-                tempd = 15;
+                temp_fontType = 15;
+                temp_fontSize = 15;
             }
             else
             {
-                tempc = param.fontType;
-                tempd = param.fontSize;
+                temp_fontType = param.fontType;
+                temp_fontSize = param.fontSize;
             }
-            buff[buff_length++] = (byte)((tempc << 4) | tempd);
+            buff[buff_length++] = (byte)((temp_fontType << 4) | temp_fontSize);
 
             // The interval and maximum times are little-endian in 4 bytes each.
             buff[buff_length++] = (byte)param.intervalTime;
@@ -1156,34 +1155,34 @@ namespace CalleVik
             buff[buff_length++] = (byte)param.zeroAction;
 
             //文本颜色、数字颜色  1-byte
-            int tempa = 0;
-            int tempb = 0;
+            int temp_charColor = 0;
+            int temp_digitColor = 0;
             if (param.charColor == 8 || param.digitColor == 8)
             {
-                tempa = 15;
-                tempb = 15;
+                temp_charColor = 15;
+                temp_digitColor = 15;
             }
             else
             {
-                tempa = param.charColor;
-                tempb = param.digitColor;
+                temp_charColor = param.charColor;
+                temp_digitColor = param.digitColor;
             }
-            buff[buff_length++] = (byte)((tempb << 4) | tempa);
+            buff[buff_length++] = (byte)((temp_digitColor << 4) | temp_charColor);
 
             //字型字体  1-byte
-            int tempc = 0;
-            int tempd = 0;
+            int temp_fontType = 0;
+            int temp_fontSize = 0;
             if (param.fontType == 6 || param.fontSize == 8)
             {
-                tempc = 15;
-                tempd = 15;
+                temp_fontType = 15;
+                temp_fontSize = 15;
             }
             else
             {
-                tempc = param.fontType;
-                tempd = param.fontSize;
+                temp_fontType = param.fontType;
+                temp_fontSize = param.fontSize;
             }
-            buff[buff_length++] = (byte)((tempc << 4) | tempd);
+            buff[buff_length++] = (byte)((temp_fontType << 4) | temp_fontSize);
 
             buff[buff_length++] = (byte)param.intervalTime;
             buff[buff_length++] = (byte)(param.intervalTime >> 8);
