@@ -66,15 +66,15 @@ namespace CalleVik
             // The returned list always has two entries. Index 0 holds the joined header errors and
             // is an empty string when there are none. Index 1 holds the decoded header
             // information, such as the area count.
-            List<string> ctrlResult = HeadNet_Check(byteAry, protocal_type);
+            List<string> headResult = HeadNet_Check(byteAry, protocal_type);
             // The control body is checked only when the header produced no errors. Otherwise the
             // field offsets of the body cannot be relied on, so only the header errors are
             // reported.
-            if (ctrlResult[0].Length == 0)
+            if (headResult[0].Length == 0)
             {
                 // The header information line goes first, followed by one entry per parsed
                 // material or relay.
-                packetResult.Add(ctrlResult[1]);
+                packetResult.Add(headResult[1]);
                 // The packet is split a second time here. HeadNet_Check keeps its own split object
                 // private, so the body arrays are taken from this fresh one.
                 PacketGroup.Head_Net headCheck = new PacketGroup.Head_Net(byteAry);
@@ -114,7 +114,7 @@ namespace CalleVik
             {
                 // Only the header error text is returned, so the caller sees no per-material
                 // entries for a packet whose header failed.
-                packetResult.Add(ctrlResult[0]);
+                packetResult.Add(headResult[0]);
             }
             return packetResult;
         }
@@ -130,10 +130,10 @@ namespace CalleVik
             List<string> packetResult = new List<string>();
             // This has the same two-entry contract as HeadNet_Check: index 0 holds the errors or
             // "", and index 1 holds the decoded info.
-            List<string> ctrlResult = Head485_Check(byteAry, protocal_type);
-            if(ctrlResult[0].Length == 0)
+            List<string> headResult = Head485_Check(byteAry, protocal_type);
+            if(headResult[0].Length == 0)
             {
-                packetResult.Add(ctrlResult[1]);
+                packetResult.Add(headResult[1]);
                 PacketGroup.Head_485 headCheck = new PacketGroup.Head_485(byteAry);
                 switch (protocal_type)
                 {
@@ -173,7 +173,7 @@ namespace CalleVik
             }
             else
             {
-                packetResult.Add(ctrlResult[0]);
+                packetResult.Add(headResult[0]);
             }
             return packetResult;
         }
@@ -337,24 +337,24 @@ namespace CalleVik
                     headResult.Add("控制指令错误：保留字段应为2字节");
                 }
             }
-            // The local names are swapped. "header" collects the decoded info lines, and "ctrl"
-            // collects the error lines. Each line ends with CRLF, so an empty list yields "".
-            string header = "";
+            // "ctrl" collects the decoded info lines, and "header" collects the error lines. Each
+            // line ends with CRLF, so an empty list yields "".
+            string ctrl = "";
             for (int i = 0; i < ctrlResult.Count; i++)
             {
-                header += ctrlResult[i];
-                header += "\r\n";
+                ctrl += ctrlResult[i];
+                ctrl += "\r\n";
             }
-            string ctrl = "";
+            string header = "";
             for (int i = 0; i < headResult.Count; i++)
             {
-                ctrl += headResult[i];
-                ctrl += "\r\n";
+                header += headResult[i];
+                header += "\r\n";
             }
             // The order matters because the callers read index 0 as the errors and index 1 as the
             // info.
-            packetResult.Add(ctrl);
             packetResult.Add(header);
+            packetResult.Add(ctrl);
             return packetResult;
         }
 
@@ -670,22 +670,22 @@ namespace CalleVik
                     headResult.Add("协议封装错误：无异或和校验码字段");
                 }
             }
-            // As in HeadNet_Check, "header" holds the info lines and "ctrl" holds the errors. The
+            // As in HeadNet_Check, "ctrl" holds the info lines and "header" holds the errors. The
             // returned order is the same: errors first, then info.
-            string header = "";
+            string ctrl = "";
             for (int i = 0; i < ctrlResult.Count; i++)
             {
-                header += ctrlResult[i];
-                header += "\r\n";
-            }
-            string ctrl = "";
-            for (int i = 0; i < headResult.Count; i++)
-            {
-                ctrl += headResult[i];
+                ctrl += ctrlResult[i];
                 ctrl += "\r\n";
             }
-            packetResult.Add(ctrl);
+            string header = "";
+            for (int i = 0; i < headResult.Count; i++)
+            {
+                header += headResult[i];
+                header += "\r\n";
+            }
             packetResult.Add(header);
+            packetResult.Add(ctrl);
             return packetResult;
         }
 
