@@ -1403,8 +1403,8 @@ namespace CalleVik
             /// <summary>
             /// 计时方式
             /// </summary>
-            public byte[] word = new byte[1];
-            public Dictionary<byte, string> wordDic = new Dictionary<byte, string>()
+            public byte[] mode = new byte[1];
+            public Dictionary<byte, string> modeDic = new Dictionary<byte, string>()
             {
                 { 0x00, "倒计时" },{ 0x01, "正计时" },
             };
@@ -1419,8 +1419,8 @@ namespace CalleVik
             /// <summary>
             /// 计时模式控制
             /// </summary>
-            public byte[] mode = new byte[1];
-            public Dictionary<byte, string> modeDic = new Dictionary<byte, string>()
+            public byte[] action = new byte[1];
+            public Dictionary<byte, string> actionDic = new Dictionary<byte, string>()
             {
                 { 0x00, "计时清零" },{ 0x01, "启动计时" },{ 0x02, "暂停计时" },{ 0x03, "恢复计时" },
             };
@@ -1444,8 +1444,8 @@ namespace CalleVik
             /// 颜色
             /// </summary>
             public byte[] color = new byte[1];
-            public byte timer_fontColor = 0;
-            public byte timer_suffixColor = 0;
+            public byte timer_digitColor = 0;
+            public byte timer_charColor = 0;
             public Dictionary<byte, string> colorDic = new Dictionary<byte, string>()
             {
                 { 0x01, "红色" },{ 0x02, "绿色" },{ 0x03, "黄色" },{ 0x04, "蓝色" },{ 0x05, "紫色" },{ 0x06, "青色" },{ 0x07, "白色" },
@@ -1485,16 +1485,16 @@ namespace CalleVik
                 int indexStart = 0;
                 int tempLen = 0;
                 //计时方式
-                tempLen = word.Length;
-                word = checkByte.Skip(indexStart).Take(tempLen).ToArray();
+                tempLen = mode.Length;
+                mode = checkByte.Skip(indexStart).Take(tempLen).ToArray();
                 indexStart += tempLen;
                 //速度控制
                 tempLen = control.Length;
                 control = checkByte.Skip(indexStart).Take(tempLen).ToArray();
                 indexStart += tempLen;
                 //计时模式控制
-                tempLen = mode.Length;
-                mode = checkByte.Skip(indexStart).Take(tempLen).ToArray();
+                tempLen = action.Length;
+                action = checkByte.Skip(indexStart).Take(tempLen).ToArray();
                 indexStart += tempLen;
                 //计时为零是否显示
                 tempLen = zeroDisplay.Length;
@@ -1509,8 +1509,8 @@ namespace CalleVik
                 color = checkByte.Skip(indexStart).Take(tempLen).ToArray();
                 if (color.Length == tempLen)
                 {
-                    timer_fontColor = (byte)((color[0] & 0xf0) >> 4);
-                    timer_suffixColor = (byte)(color[0] & 0x0f);
+                    timer_digitColor = (byte)((color[0] & 0xf0) >> 4);
+                    timer_charColor = (byte)(color[0] & 0x0f);
                 }
                 indexStart += tempLen;
                 //位大小

@@ -1832,15 +1832,15 @@ namespace CalleVik
                 {
                     List<string> showList = new List<string>();
                     List<string> msgList = new List<string>();
-                    if (timerCheck[i].word.Length != 0)
+                    if (timerCheck[i].mode.Length != 0)
                     {
-                        if (timerCheck[i].wordDic.ContainsKey(timerCheck[i].word[0]))
+                        if (timerCheck[i].modeDic.ContainsKey(timerCheck[i].mode[0]))
                         {
-                            showList.Add("计时模式：" + timerCheck[i].wordDic[timerCheck[i].word[0]]);
+                            showList.Add("计时模式：" + timerCheck[i].modeDic[timerCheck[i].mode[0]]);
                         }
                         else
                         {
-                            msgList.Add("控制指令错误：计时模式字段" + errorShow(timerCheck[i].word));
+                            msgList.Add("控制指令错误：计时模式字段" + errorShow(timerCheck[i].mode));
                         }
                     }
                     else
@@ -1862,15 +1862,15 @@ namespace CalleVik
                     {
                         msgList.Add("控制指令错误：无外部控制字段");
                     }
-                    if (timerCheck[i].mode.Length != 0)
+                    if (timerCheck[i].action.Length != 0)
                     {
-                        if (timerCheck[i].modeDic.ContainsKey(timerCheck[i].mode[0]))
+                        if (timerCheck[i].actionDic.ContainsKey(timerCheck[i].action[0]))
                         {
-                            showList.Add("计时动作：" + timerCheck[i].modeDic[timerCheck[i].mode[0]]);
+                            showList.Add("计时动作：" + timerCheck[i].actionDic[timerCheck[i].action[0]]);
                         }
                         else
                         {
-                            msgList.Add("控制指令错误：计时动作字段" + errorShow(timerCheck[i].mode));
+                            msgList.Add("控制指令错误：计时动作字段" + errorShow(timerCheck[i].action));
                         }
                     }
                     else
@@ -1919,17 +1919,17 @@ namespace CalleVik
                         }
                         else
                         {
-                            if (timerCheck[i].colorDic.ContainsKey(timerCheck[i].timer_fontColor))
+                            if (timerCheck[i].colorDic.ContainsKey(timerCheck[i].timer_digitColor))
                             {
-                                showList.Add("数字颜色：" + timerCheck[i].colorDic[timerCheck[i].timer_fontColor]);
+                                showList.Add("数字颜色：" + timerCheck[i].colorDic[timerCheck[i].timer_digitColor]);
                             }
                             else
                             {
                                 msgList.Add("控制指令错误：字符颜色字段(数字颜色)" + errorShow(timerCheck[i].color));
                             }
-                            if (timerCheck[i].colorDic.ContainsKey(timerCheck[i].timer_suffixColor))
+                            if (timerCheck[i].colorDic.ContainsKey(timerCheck[i].timer_charColor))
                             {
-                                showList.Add("字符颜色：" + timerCheck[i].colorDic[timerCheck[i].timer_suffixColor]);
+                                showList.Add("字符颜色：" + timerCheck[i].colorDic[timerCheck[i].timer_charColor]);
                             }
                             else
                             {
