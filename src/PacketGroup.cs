@@ -1571,8 +1571,8 @@ namespace CalleVik
             /// <summary>
             /// 是否打折
             /// </summary>
-            public byte[] encode = new byte[1];
-            public Dictionary<byte, string> encodeDic = new Dictionary<byte, string>()
+            public byte[] decode = new byte[1];
+            public Dictionary<byte, string> decodeDic = new Dictionary<byte, string>()
             {
                 { 0x00, "不打折" },{ 0x01, "打折" },
             };
@@ -1636,8 +1636,8 @@ namespace CalleVik
                 }
                 indexStart += tempLen;
                 //是否打折
-                tempLen = encode.Length;
-                encode = checkByte.Skip(indexStart).Take(tempLen).ToArray();
+                tempLen = decode.Length;
+                decode = checkByte.Skip(indexStart).Take(tempLen).ToArray();
                 indexStart += tempLen;
                 //颜色
                 tempLen = color.Length;

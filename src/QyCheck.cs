@@ -2086,15 +2086,15 @@ namespace CalleVik
                     {
                         msgList.Add("控制指令错误：无Y坐标字段");
                     }
-                    if (qrcodeCheck[i].encode.Length != 0)
+                    if (qrcodeCheck[i].decode.Length != 0)
                     {
-                        if (qrcodeCheck[i].encodeDic.ContainsKey(qrcodeCheck[i].encode[0]))
+                        if (qrcodeCheck[i].decodeDic.ContainsKey(qrcodeCheck[i].decode[0]))
                         {
-                            showList.Add("解码方式：" + qrcodeCheck[i].encodeDic[qrcodeCheck[i].encode[0]]);
+                            showList.Add("解码方式：" + qrcodeCheck[i].decodeDic[qrcodeCheck[i].decode[0]]);
                         }
                         else
                         {
-                            msgList.Add("控制指令错误：解码方式字段" + errorShow(qrcodeCheck[i].encode));
+                            msgList.Add("控制指令错误：解码方式字段" + errorShow(qrcodeCheck[i].decode));
                         }
                     }
                     else
